@@ -44,7 +44,10 @@ namespace ROF_Mission_Prep.Tests
             Raise(Get<PictureBox>(form, "pb"), on, new MouseEventArgs(MouseButtons.Left, 2, x, y, 0));
         }
 
-        /// <summary>Clicks Load Group File and answers Mono's open dialog with the path.</summary>
+        /// <summary>
+        /// Clicks Load Group File and answers Mono's open dialog: the folder first, as the
+        /// folder the dialog starts in may not exist (no HOME), then the file name.
+        /// </summary>
         public static void Load(MP form, string path)
         {
             Timer answer = new Timer { Interval = 100 };
@@ -53,7 +56,10 @@ namespace ROF_Mission_Prep.Tests
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d != form && d.AcceptButton != null);
                 if (dialog == null) return;
                 answer.Stop();
-                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ComboBox name = dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                name.Text = Path.GetDirectoryName(path);
+                ((Button)dialog.AcceptButton).PerformClick();
+                name.Text = Path.GetFileName(path);
                 ((Button)dialog.AcceptButton).PerformClick();
             };
             answer.Start();
