@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -17,6 +18,9 @@ namespace ROF_Mission_Prep.Tests
         [Fact]
         public void Load_reads_the_objects_and_lists_the_airfields_by_name()
         {
+            // read the same where a comma is the decimal point
+            CultureInfo was = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             using (MP f = Ui.Open())
             {
                 Ui.Load(f, Ui.Sample);
@@ -34,6 +38,7 @@ namespace ROF_Mission_Prep.Tests
                 Assert.Equal(new[] { true, false }, l.AB_List.Select(a => a.InGroup));
                 Assert.Equal(new[] { "FieldGroup", "ToplevelField" }, Ui.Get<ListBox>(f, "airfield_list").Items.Cast<string>());
             }
+            CultureInfo.CurrentCulture = was;
         }
 
         [Fact]
@@ -52,6 +57,16 @@ namespace ROF_Mission_Prep.Tests
                 Color top = map.GetPixel(400, 200);
                 Assert.True(top.R > 200 && top.G > 200 && top.B < 50, top.ToString());
             }
+
+            // an airfield of no listed country, such as a neutral one (0), is drawn too
+            string neutral = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".group");
+            File.WriteAllText(neutral, File.ReadAllText(Ui.Sample).Replace("Country = 101;", "Country = 0;"));
+            using (MP f = Ui.Open())
+            {
+                Ui.Load(f, neutral);
+                Ui.Paint(f);
+            }
+            File.Delete(neutral);
         }
 
         [Fact]

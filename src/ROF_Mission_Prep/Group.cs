@@ -168,7 +168,7 @@ namespace ROF_Mission_Prep
                 if (ind > 300)
                     ind -= 395; //not sure what to do with these values, they don't corelate to any faction
 
-                M[ind].Draw(Pos_2D.To_Point(VP), G, VP, Sel);
+                (ind >= 0 && ind < M.Count ? M[ind] : new Marker(3)).Draw(Pos_2D.To_Point(VP), G, VP, Sel);
 
 
                 SolidBrush B = new SolidBrush(Color.Black);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.IO;
+using System.Globalization;
 
 namespace ROF_Mission_Prep
 {
@@ -120,19 +121,19 @@ namespace ROF_Mission_Prep
             if (line.Contains("XPos"))
             {
                 line = line.Replace("XPos", "");
-                Pos_3D.Y = Convert.ToDouble(line);
-                Pos_2D.Y = 281600 - Convert.ToDouble(line);
+                Pos_3D.Y = Convert.ToDouble(line, CultureInfo.InvariantCulture);
+                Pos_2D.Y = 281600 - Convert.ToDouble(line, CultureInfo.InvariantCulture);
             }
             else if (line.Contains("ZPos"))
             {
                 line = line.Replace("ZPos", "");
-                Pos_3D.X = Convert.ToDouble(line);
-                Pos_2D.X = Convert.ToDouble(line);
+                Pos_3D.X = Convert.ToDouble(line, CultureInfo.InvariantCulture);
+                Pos_2D.X = Convert.ToDouble(line, CultureInfo.InvariantCulture);
             }
             else if (line.Contains("YPos"))
             {
                 line = line.Replace("YPos", "");
-                Pos_3D.Z = Convert.ToDouble(line);
+                Pos_3D.Z = Convert.ToDouble(line, CultureInfo.InvariantCulture);
             }
             else if (line.Contains("Country"))
             {
@@ -172,7 +173,7 @@ namespace ROF_Mission_Prep
                 if (ind > 300)
                     ind -= 395; //not sure what to do with these values, they don't corelate to any faction
 
-                M[ind].Draw(Pos_2D.To_Point(VP), G, VP, Sel);
+                (ind >= 0 && ind < M.Count ? M[ind] : new Marker(3)).Draw(Pos_2D.To_Point(VP), G, VP, Sel);
 
 
                 SolidBrush B = new SolidBrush(Color.FromArgb(32, 32, 32));
