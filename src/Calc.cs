@@ -26,6 +26,8 @@ namespace ROF_Mission_Prep
         }
         public static bool operator ==(Coord3D lhs, Coord3D rhs)
         {
+            if ((object)lhs == null || (object)rhs == null)
+                return (object)lhs == (object)rhs;
             if ((lhs.X == rhs.X && lhs.Y == rhs.Y) && (lhs.Z == rhs.Z))
             {
                 return true;
@@ -115,10 +117,10 @@ namespace ROF_Mission_Prep
         }
         public static byte Poly_shade(Coord3D p1,Coord3D p2,Coord3D p3,Coord3D light)
         {
-            double R = 128;
+            double R = 127;
             double A = 128;
             Coord3D unormal=Ret_Normal(p1, p2, p3);
-            return (byte)(A+R*Dot_CSN(unormal, p2, light));
+            return (byte)(A+R*Dot_CSN(unormal, p2, Unitvec(p2, light)));
         }
         public static double Distance(Coord3D p1,Coord3D p2)
         {

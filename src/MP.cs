@@ -226,6 +226,7 @@ namespace ROF_Mission_Prep
         private void button1_Click(object sender, EventArgs e)
         {//just a test..  goes well ^^
             //Prove the object thing
+            if (Lists.Count == 0) return;
             StreamWriter SW = new StreamWriter("testing.Dat");
             foreach(AIndex b in Lists[0].AB_List)
             {

@@ -79,6 +79,8 @@ namespace ROF_Mission_Prep
         /// <returns>bool</returns>
         public static bool operator ==(Coord2D lhs, Coord2D rhs)
         {
+            if ((object)lhs == null || (object)rhs == null)
+                return (object)lhs == (object)rhs;
             if( lhs.X == rhs.X && lhs.Y == rhs.Y)
                 return true;
             else
