@@ -147,7 +147,7 @@ namespace ROF_Mission_Prep
             this.Pos_3D.Y = y / count;
             this.Pos_3D.Z = z / count;
             this.Pos_2D.X = this.Pos_3D.X;
-            this.Pos_2D.Y = 281600 - this.Pos_3D.Y;
+            this.Pos_2D.Y = Constants.Y_MAX - this.Pos_3D.Y;
 
             this.Airfield = isAirfield;
             this.Country = country;

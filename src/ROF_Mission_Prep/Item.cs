@@ -122,7 +122,7 @@ namespace ROF_Mission_Prep
             {
                 line = line.Replace("XPos", "");
                 Pos_3D.Y = Convert.ToDouble(line, CultureInfo.InvariantCulture);
-                Pos_2D.Y = 281600 - Convert.ToDouble(line, CultureInfo.InvariantCulture);
+                Pos_2D.Y = Constants.Y_MAX - Convert.ToDouble(line, CultureInfo.InvariantCulture);
             }
             else if (line.Contains("ZPos"))
             {
