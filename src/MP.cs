@@ -151,8 +151,8 @@ namespace ROF_Mission_Prep
 
         private void pb_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            double tx = (double)e.X * VP.Scale;
-            double ty = (double)e.Y * VP.Scale;
+            double tx = e.X * VP.Scale;
+            double ty = e.Y * VP.Scale;
             //now add the viewports top-left offset
             tx += VP.Offset_X; ty += VP.Offset_Y;
             double tz = Constants.Y_MAX - ty;
