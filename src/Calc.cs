@@ -38,8 +38,8 @@ namespace ROF_Mission_Prep
         public static bool operator !=(Coord3D lhs, Coord3D rhs)
         {
             return !(lhs == rhs);
-        //Default load function.  Static to work like a constructor for this object.
         }
+        //Default load function.  Static to work like a constructor for this object.
         public static Coord3D Load(ref System.IO.BinaryReader BR)
         {
             double x = BR.ReadDouble();
