@@ -112,8 +112,7 @@ namespace ROF_Mission_Prep
             y2 = p3.Y - p2.Y;
             double z2 = p3.Z - p2.Z;
             
-            double dp=(x1 * x2) + (y1 * y2) + (z1 * z2);
-            return dp;
+            return (x1 * x2) + (y1 * y2) + (z1 * z2);
         }
         public static byte Poly_shade(Coord3D p1,Coord3D p2,Coord3D p3,Coord3D light)
         {
@@ -149,9 +148,7 @@ namespace ROF_Mission_Prep
             // (set that to whatever size of drawable region)
             //VV.X and VV.Z remain  the same for draw, and are offset by center values later
             double pd = 1 / ((vy / d) + 1);
-            Point ret = new Point((int)((351) - (p.X * pd)), (int)((351) - ((VP.Z - p.Z) * pd)));
-
-            return ret;
+            return new Point((int)((351) - (p.X * pd)), (int)((351) - ((VP.Z - p.Z) * pd)));
         }
         //Just use Dot_CSN to Determine Concave/Convex of polygon's normal
         public static Boolean vis3D(Coord3D VP, Coord3D VPV, Coord3D Star_pos)
