@@ -135,9 +135,9 @@ namespace ROF_Mission_Prep
         }
         public static Coord3D Rotate_Z(Coord3D p, double angle)
         {
-            double ycos = Math.Cos(angle);
-            double ysin = Math.Sin(angle);
-            return new Coord3D((p.X * ycos) - (p.Y * ysin), (p.X * ysin) + (p.Y * ycos), p.Z);
+            double zcos = Math.Cos(angle);
+            double zsin = Math.Sin(angle);
+            return new Coord3D((p.X * zcos) - (p.Y * zsin), (p.X * zsin) + (p.Y * zcos), p.Z);
         }
         //technically can work in 3 ways dependant on VP but the xx z way is far
         //the most useful
